@@ -1,0 +1,12 @@
+namespace DaldaLia
+{
+    public class AccountRequest : MELTABEXRequest
+    {
+        public Account Account { get; set; }
+
+        public AccountRequest()
+        {
+
+        }
+    }
+}

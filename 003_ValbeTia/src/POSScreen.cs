@@ -1,0 +1,12 @@
+namespace ValbeTia
+{
+    /// <summary>
+    /// Internal and empty.
+    /// </summary>
+    internal class POSScreen
+    {
+        public POSScreen()
+        {
+        }
+    }
+}
