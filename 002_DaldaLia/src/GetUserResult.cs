@@ -1,3 +1,5 @@
+using ValbeTia;
+
 namespace DaldaLia
 {
     public class GetUserResult : MELTABEXResult

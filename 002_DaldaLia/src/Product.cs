@@ -7,6 +7,11 @@ namespace DaldaLia
         public string Description { get; set; }
 
         /// <summary>
+        /// Host name of the product's service for this account.
+        /// </summary>
+        public string URL { get; set; }
+
+        /// <summary>
         /// Links this descriptive record to its Products enum value.
         /// </summary>
         public Products Products { get; set; }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using DaldaLia.IWSerializer;
 using System.Globalization;
 
 namespace ValbeTia

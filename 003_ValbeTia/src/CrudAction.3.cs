@@ -5,7 +5,7 @@ namespace ValbeTia
     /// and server must build against the same list for a code to mean the same operation on both
     /// sides.
     /// </summary>
-    public class CrudAction
+    public partial class CrudAction
     {
 
         /// <summary>
@@ -445,15 +445,15 @@ namespace ValbeTia
             ExportMgmt_ExportSiteDateRange,
             ExportMgmt_ExportOrgHierarchy,
             ExportMgmt_ExportByOrgHierarchy,
-            ExportMgmt_SOLMEZOExportTransfers,
-            ExportMgmt_SOLMEZOExportGiveaways,
+            ExportMgmt_HOAExportTransfers,
+            ExportMgmt_HOAExportGiveaways,
             ExportMgmt_ExportWeek,
             ExportMgmt_ExportDateRange,
             ExportMgmt_SquawGLExportRange,
             ExportMgmt_get_available_sales_entries,
             ExportMgmt_ExecuteSP,
-            ExportMgmt_SOLMEZO_BeerMenuProof,
-            ExportMgmt_SOLMEZO_BeerMenuPrintDirection,
+            ExportMgmt_HOA_BeerMenuProof,
+            ExportMgmt_HOA_BeerMenuPrintDirection,
             ExportMgmt_ExportInstantPayCard,
             ExportMgmt_InvoicesIntacct,
             ExportMgmt_RetrieveIntacctList,

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using DaldaLia.Services;
-using DaldaLia.Services.WebApiObjects;
-using DaldaLia.DataAccess.ObjectEntities;
 
 namespace ValbeTia
 {

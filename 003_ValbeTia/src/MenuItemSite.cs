@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using GenericUtilities;
 
 namespace ValbeTia
 {

@@ -1,4 +1,3 @@
-using DaldaLia.Services;
 using System;
 
 namespace ValbeTia

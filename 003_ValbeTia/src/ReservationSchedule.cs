@@ -1,5 +1,4 @@
 using System;
-using DaldaLia.Services;
 
 namespace ValbeTia
 {

@@ -1,4 +1,3 @@
-using DaldaLia.Services;
 
 namespace ValbeTia
 {

@@ -1,4 +1,3 @@
-using IWCommon;
 using System;
 
 namespace ValbeTia

@@ -1,4 +1,3 @@
-using IWCommon;
 using ValbeTia;
 using System.Collections.Generic;
 

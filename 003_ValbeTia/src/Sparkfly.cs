@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
-using LoyaltyStat;
 using Newtonsoft.Json;
 
 namespace ValbeTia

@@ -20,6 +20,12 @@ namespace ValbeTia
         public string Phone { get; set; }
 
         /// <summary>
+        /// The name the user signs in with, sent back to the services with the access token. It is
+        /// not part of the binary form.
+        /// </summary>
+        public string LoginId { get; set; }
+
+        /// <summary>
         /// The values are fixed integers, so renumbering them changes the meaning of stored or sent
         /// statuses.
         /// </summary>
