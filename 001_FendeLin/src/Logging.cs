@@ -6,6 +6,7 @@ using log4net;
 using log4net.Repository;
 using log4net.Repository.Hierarchy;
 using ValbeTia;
+using Hierarchy = log4net.Repository.Hierarchy.Hierarchy;
 
 namespace FendeLin
 {

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace FendeLin
+{
+    /// <summary>
+    /// Interaction logic for App.xaml. The program starts by opening MainWindow.
+    /// </summary>
+    public partial class App : Application
+    {
+    }
+}
