@@ -32,6 +32,7 @@ namespace FendeLin
             // Setting IsChecked in code raises Checked but not Click, so RadioButton_Click does
             // not run; the locked state it would apply for Default is repeated here by hand.
             rbDefault.IsChecked = true;
+            cbPrintServer.IsChecked = true;
             cbKDSServer.IsEnabled = false;
             cbPrintServer.IsEnabled =  false;
             cbMAR.IsEnabled = false;
@@ -92,9 +93,9 @@ namespace FendeLin
         
 
         /// <summary>
-        /// Reads the primary-controller box only for PrimarySiteController and the node box for
-        /// every other type. int.TryParse writes 0 to its out value on failure, so the initial 1
-        /// does not survive text that cannot be parsed.
+        /// Reads the site controller box for PrimarySiteController and StandAlone, which show that
+        /// panel, and the node box for every other type. int.TryParse writes 0 to its out value on
+        /// failure, so the initial 1 does not survive text that cannot be parsed.
         /// </summary>
         public int NodeNumber
         {
@@ -102,7 +103,8 @@ namespace FendeLin
             {
                 int nn = 1;
 
-                if (main.NewInstallSettings.InstType == InstallSettings.InstallType.PrimarySiteController)
+                if (main.NewInstallSettings.InstType == InstallSettings.InstallType.PrimarySiteController ||
+                    main.NewInstallSettings.InstType == InstallSettings.InstallType.StandAlone)
                 {
                     int.TryParse(tbPSNodeNo.Text, out nn);
                 }

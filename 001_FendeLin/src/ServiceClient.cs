@@ -148,6 +148,7 @@ namespace FendeLin
                 Logging.Error("Error calling GetEmployee from Enterprise: ", ex);
                 connectionerror = ex.Message;
                 httpClient = null;
+                callback(ex);
             }
 
         }
