@@ -47,7 +47,7 @@ namespace ValbeTia
             // Several operations can share the same text. Only keys must be unique; values may
             // repeat freely.
             loadingMsgText.Add("AssignmentMgmt_UpdateAssignments", "Saving Assignments");
-            loadingMsgText.Add("AssignmentMgmt_AddAssignment", "Saving Assignments");
+            loadingMsgText.Add("AssignmentMgmt_AddAssignments", "Saving Assignments");
             loadingMsgText.Add("AssignmentMgmt_GetAssignments", "Getting Assignments");
             loadingMsgText.Add("AssignmentMgmt_RetrieveOrgAssignment", "Getting Assignments");
             loadingMsgText.Add("AssignmentMgmt_RetrieveMenuItemAssignment", "Getting Assignments");
@@ -103,7 +103,7 @@ namespace ValbeTia
             loadingMsgText.Add("ChecklistMgmt_ChecklistQuestionMgmt_Retrieve", "Getting Questions");
             loadingMsgText.Add("ChecklistMgmt_ChecklistQuestionMgmt_Update", "Saving Questions");
             loadingMsgText.Add("ChecklistMgmt_ChecklistQuestionMgmt_DtlMgmt_Retrieve", "Getting Question Details");
-            loadingMsgText.Add("ChecklistMgmt_ChecklistQuestionMgmt_DtlMgmt_Updatee", "Saving Question Details");
+            loadingMsgText.Add("ChecklistMgmt_ChecklistQuestionMgmt_DtlMgmt_Update", "Saving Question Details");
             loadingMsgText.Add("ChecklistMgmt_ChecklistScheduleMgmt_Retrieve", "Getting Schedules");
             loadingMsgText.Add("ChecklistMgmt_ChecklistScheduleMgmt_Create", "Saving Schedules");
             loadingMsgText.Add("ChecklistMgmt_ChecklistScheduleMgmt_Update", "Saving Schedules");
@@ -521,7 +521,7 @@ namespace ValbeTia
             loadingMsgText.Add("MenuItemMgmt_DeleteRecipeAssignment", "Deleting Recipe Assignment");
             loadingMsgText.Add("MenuItemMgmt_LTGAssignmentsUpdate", "Saving Assigned Modifier Groups");
             loadingMsgText.Add("MenuItemMgmt_AssignScreens", "Saving Assigned Screens");
-            loadingMsgText.Add("MenuItemMgmt_AssignKDSGrups", "Saving Assigned KDS Groups");
+            loadingMsgText.Add("MenuItemMgmt_AssignKDSGrps", "Saving Assigned KDS Groups");
             loadingMsgText.Add("MenuItemMgmt_AssignPrtGrps", "Saving Assigned Printer Groups");
             loadingMsgText.Add("MenuItemMgmt_GetSelectionList", "Getting Menu Item List");
             loadingMsgText.Add("MenuItemMgmt_GetSelectListbyItemHier", "Getting List by Item Hierarchy");
@@ -862,7 +862,7 @@ namespace ValbeTia
 
             loadingMsgText.Add("ScheduleMgmt_Create", "Saving Schedule");
             loadingMsgText.Add("ScheduleMgmt_Copy", "Saving Schedule");
-            loadingMsgText.Add("ScheduleMgmt_CopyExsisting", "Saving Schedule");
+            loadingMsgText.Add("ScheduleMgmt_CopyExisting", "Saving Schedule");
             loadingMsgText.Add("ScheduleMgmt_GetScheduleForRequests", "Getting Schedules");
             loadingMsgText.Add("ScheduleMgmt_Retrieve", "Getting Schedule");
             loadingMsgText.Add("ScheduleMgmt_RetrieveWeekEndDates", "Getting Schedule Dates");

@@ -44,7 +44,7 @@ namespace ValbeTia
     /// <summary>
     /// A widget placed on a user's dashboard, with its row and its position within that row.
     /// </summary>
-    public class UserDBWidget : DashWidget
+    public class UserDBWidget : DashWidget, IServiceData
     {
         #region Properties
         public int Row { get; set; }

@@ -323,7 +323,7 @@ namespace ValbeTia
 
     public class PromoGiveAway : IServiceData
     {
-        public class Detail
+        public class Detail : IServiceData
         {
             public decimal Cost { get; set; }
 
@@ -348,6 +348,28 @@ namespace ValbeTia
                 Qty = 0;
                 UOM = "";
                 UOMID = 0;
+            }
+
+            public void Serialize(IWSerializer serializer, short dataVersion)
+            {
+                serializer.WriteDecimal(Cost);
+                serializer.WriteInt32(HierarchyID);
+                serializer.WriteInt32(InvItemID);
+                serializer.WriteString(ItemName);
+                serializer.WriteInt32(Qty);
+                serializer.WriteString(UOM);
+                serializer.WriteInt32(UOMID);
+            }
+
+            public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
+            {
+                Cost = serializer.ReadDecimal(buffer);
+                HierarchyID = serializer.ReadInt32(buffer);
+                InvItemID = serializer.ReadInt32(buffer);
+                ItemName = serializer.ReadString(buffer);
+                Qty = serializer.ReadInt32(buffer);
+                UOM = serializer.ReadString(buffer);
+                UOMID = serializer.ReadInt32(buffer);
             }
         }
 
@@ -481,9 +503,9 @@ namespace ValbeTia
             SiteID = serializer.ReadInt32(buffer);
         }
     }
-    public class PurchaseOrder : Template
+    public class PurchaseOrder : Template, IServiceData
     {
-        public class PODetailItem
+        public class PODetailItem : IServiceData
         {
             /// <summary>
             /// Backing field for POCount only. It is not read by the total or quantity logic.
@@ -702,6 +724,51 @@ namespace ValbeTia
                         Total = Total / number;
                         break;
                 }
+            }
+
+            /// <summary>
+            /// Total is not written: it is worked out from Qty and InputUnitCost when read.
+            /// </summary>
+            public void Serialize(IWSerializer serializer, short dataVersion)
+            {
+                serializer.WriteDecimal(ContractedCost);
+                serializer.WriteInt32(GLAccountID);
+                serializer.WriteString(GLComment);
+                serializer.WriteDecimal(InputUnitCost);
+                serializer.WriteDecimal(LastReceivedCost);
+                serializer.WriteInt32(ID);
+                serializer.WriteString(ProductCode);
+                serializer.WriteInt32(ReceiveUOMID);
+                serializer.WriteInt32(SortOrder);
+                serializer.WriteString(SupplierITemGroup);
+                serializer.WriteString(SupplierItem);
+                serializer.WriteInt32(SupplierItemGroupID);
+                serializer.WriteInt32(SupplierItemID);
+                serializer.WriteString(UOM);
+                serializer.WriteInt32(POID);
+                serializer.WriteInt32(POCount);
+                serializer.WriteDecimalNullable(Qty);
+            }
+
+            public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
+            {
+                ContractedCost = serializer.ReadDecimal(buffer);
+                GLAccountID = serializer.ReadInt32(buffer);
+                GLComment = serializer.ReadString(buffer);
+                InputUnitCost = serializer.ReadDecimal(buffer);
+                LastReceivedCost = serializer.ReadDecimal(buffer);
+                ID = serializer.ReadInt32(buffer);
+                ProductCode = serializer.ReadString(buffer);
+                ReceiveUOMID = serializer.ReadInt32(buffer);
+                SortOrder = serializer.ReadInt32(buffer);
+                SupplierITemGroup = serializer.ReadString(buffer);
+                SupplierItem = serializer.ReadString(buffer);
+                SupplierItemGroupID = serializer.ReadInt32(buffer);
+                SupplierItemID = serializer.ReadInt32(buffer);
+                UOM = serializer.ReadString(buffer);
+                POID = serializer.ReadInt32(buffer);
+                POCount = serializer.ReadInt32(buffer);
+                Qty = serializer.ReadDecimalNullable(buffer);
             }
         }
         public List<PODetailItem> POItemDetails { get; set; }

@@ -925,7 +925,7 @@ namespace ValbeTia
 			/// <summary>
 			/// Per-course line of a tuition claim.
 			/// </summary>
-			public class Courses
+			public class Courses : IServiceData
             {
                 public int ID { get; set; }
                 public int tuitionID { get; set; }
@@ -933,6 +933,26 @@ namespace ValbeTia
                 public decimal hours { get; set; }
                 public char grade { get; set; }
                 public decimal gradePtTtl { get; set; }
+
+                public void Serialize(IWSerializer serializer, short dataVersion)
+                {
+                    serializer.WriteInt32(ID);
+                    serializer.WriteInt32(tuitionID);
+                    serializer.WriteString(course);
+                    serializer.WriteDecimal(hours);
+                    serializer.WriteChar(grade);
+                    serializer.WriteDecimal(gradePtTtl);
+                }
+
+                public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
+                {
+                    ID = serializer.ReadInt32(buffer);
+                    tuitionID = serializer.ReadInt32(buffer);
+                    course = serializer.ReadString(buffer);
+                    hours = serializer.ReadDecimal(buffer);
+                    grade = serializer.ReadChar(buffer);
+                    gradePtTtl = serializer.ReadDecimal(buffer);
+                }
             }
         }
 

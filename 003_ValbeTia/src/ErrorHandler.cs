@@ -20,14 +20,14 @@ namespace ValbeTia
 
         public ErrorHandler(Exception e)
         {
-            // Order matters only if these exception classes derive from one another: the first
-            // match wins, so a subclass must be tested before its base.
+            // The first match wins, so a subclass must be tested before its base:
+            // FileAlreadyExistsException derives from IntentionalException.
             if (e is SessionExpiredException)
                 Type = ErrorType.SessionExpiredException;
-            else if (e is IntentionalException)
-                Type = ErrorType.IntentionalException;
             else if (e is FileAlreadyExistsException)
                 Type = ErrorType.FileAlreadyExistsException;
+            else if (e is IntentionalException)
+                Type = ErrorType.IntentionalException;
             else if (e is dBException)
                 Type = ErrorType.dBException;
             else if (e is NetworkException)

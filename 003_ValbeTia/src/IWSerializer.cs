@@ -283,7 +283,9 @@ namespace ValbeTia
         {
             var array = Enum.GetValues(type);
 
-            return array.GetValue(ReadInt16(buffer));
+            // WriteEnum writes -1 for a value that has no name; it comes back as the enum's 0.
+            short index = ReadInt16(buffer);
+            return index == -1 ? Enum.ToObject(type, 0) : array.GetValue(index);
         }
         public object ReadObject(Type type, byte[] buffer, Int16 dataVersion)
         {

@@ -319,7 +319,7 @@ namespace ValbeTia
                 Job = serializer.ReadString(buffer);
             }
         }
-        public class Distributor
+        public class Distributor : IServiceData
         {
             public int ID { get; set; }
             public int JobID { get; set; }
@@ -330,6 +330,19 @@ namespace ValbeTia
                 ID = 0;
                 JobID = 0;
                 Job = "";
+            }
+            public void Serialize(IWSerializer serializer, short dataVersion)
+            {
+                serializer.WriteInt32(ID);
+                serializer.WriteInt32(JobID);
+                serializer.WriteString(Job);
+            }
+
+            public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
+            {
+                ID = serializer.ReadInt32(buffer);
+                JobID = serializer.ReadInt32(buffer);
+                Job = serializer.ReadString(buffer);
             }
         }
         public class TipShareDestination : IServiceData

@@ -229,10 +229,10 @@ namespace ValbeTia
 			if (report.Count > 1)
 			{
 				sortReport(report, false);
-				// The first-column subtotal carries only the Col1 id and display, the
-				// second-column subtotal only the Col2 ones.
+				// The first-column subtotal carries the Col1 id and display, the second-column
+				// subtotal the Col2 ones and its Col1 id, as the subtotals built below do.
 				ReportRow reportRowTot1 = new ReportRow() { Col1Display = report[0].Col1Display, Col1ID = report[0].Col1ID, Col1Type = report[0].Col1Type, Col2Type = report[0].Col2Type, Col3Type = report[0].Col3Type };
-				ReportRow reportRowTot2 = new ReportRow() { Col2Display = report[0].Col2Display, Col2ID = report[0].Col2ID, Col1Type = report[0].Col1Type, Col2Type = report[0].Col2Type, Col3Type = report[0].Col3Type };
+				ReportRow reportRowTot2 = new ReportRow() { Col1ID = report[0].Col1ID, Col2Display = report[0].Col2Display, Col2ID = report[0].Col2ID, Col1Type = report[0].Col1Type, Col2Type = report[0].Col2Type, Col3Type = report[0].Col3Type };
 				// Inserting the second subtotal first, then the first, leaves the first-column
 				// subtotal on top, so the loop starts at index 2.
 				report.Insert(0, reportRowTot2);

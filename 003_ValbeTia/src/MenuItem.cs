@@ -770,7 +770,7 @@ namespace ValbeTia {
         /// A recipe linked to a menu item with a quantity per item. It has no constructor of its
         /// own, so MIID, QTY and Changed start at their defaults (0 and false).
         /// </summary>
-        public class MIRecipe : Recipe {
+        public class MIRecipe : Recipe, IServiceData {
             public int MIID { get; set; }
             public decimal QTY { get; set; }
             public bool Changed { get; set; }

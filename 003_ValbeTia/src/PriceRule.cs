@@ -16,7 +16,7 @@ namespace ValbeTia
         /// when called through a PRPriceTier reference; a call through PriceTier or an interface
         /// reaches the base methods.
         /// </summary>
-        public class PRPriceTier : PriceTier
+        public class PRPriceTier : PriceTier, IServiceData
         {
             /// <summary>
             /// Separate storage from the base Priority, so setting one does not change the other.

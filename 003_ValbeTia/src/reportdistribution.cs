@@ -173,7 +173,7 @@ namespace ValbeTia
     /// A named parameter with several possible values held in Value. DisplayValue is carried
     /// separately and is not derived from Value here.
     /// </summary>
-    public class ReportDistributionParameter
+    public class ReportDistributionParameter : IServiceData
         {
         public string Name { get; set; }
         public string DisplayName { get; set; }
@@ -188,6 +188,25 @@ namespace ValbeTia
             Type = "";
             Value = new List<string>();
             DisplayValue = "";
+        }
+
+        public void Serialize(IWSerializer serializer, short dataVersion)
+        {
+            serializer.WriteString(Name);
+            serializer.WriteString(DisplayName);
+            serializer.WriteString(Type);
+            serializer.WriteList(Value, dataVersion);
+            serializer.WriteString(DisplayValue);
+        }
+
+        public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
+        {
+            Name = serializer.ReadString(buffer);
+            DisplayName = serializer.ReadString(buffer);
+            Type = serializer.ReadString(buffer);
+            Value = new List<string>();
+            serializer.ReadList(buffer, Value);
+            DisplayValue = serializer.ReadString(buffer);
         }
 }
 

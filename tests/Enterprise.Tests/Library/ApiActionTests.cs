@@ -23,6 +23,10 @@ namespace Enterprise.Tests.Library
         public void LoadingMessage_GivesTheTextOfAKnownActionAndTheKeyOfAnUnknownOne()
         {
             Assert.Equal("Getting Alert", CrudActionLoadingMessage.Get(CrudAction.Method.AlertMgmt_Retrieve.ToString()));
+            Assert.Equal("Saving Assignments", CrudActionLoadingMessage.Get(CrudAction.Method.AssignmentMgmt_AddAssignments.ToString()));
+            Assert.Equal("Saving Question Details", CrudActionLoadingMessage.Get(CrudAction.Method.ChecklistMgmt_ChecklistQuestionMgmt_DtlMgmt_Update.ToString()));
+            Assert.Equal("Saving Assigned KDS Groups", CrudActionLoadingMessage.Get(CrudAction.Method.MenuItemMgmt_AssignKDSGrps.ToString()));
+            Assert.Equal("Saving Schedule", CrudActionLoadingMessage.Get(CrudAction.Method.ScheduleMgmt_CopyExisting.ToString()));
             Assert.Equal("NoSuchMgmt_Anything", CrudActionLoadingMessage.Get("NoSuchMgmt_Anything"));
         }
     }
