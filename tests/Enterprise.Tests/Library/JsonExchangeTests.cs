@@ -29,5 +29,17 @@ namespace Enterprise.Tests.Library
             Assert.Equal("pos.example.com", received.Accounts[0].Products[0].URL);
             Assert.Equal(Products.GEMpos, received.Accounts[0].Products[0].Products);
         }
+
+        [Fact]
+        public void JsonSettingsV2_WritesPlainJsonAndSkipsUnknownMembers()
+        {
+            var site = new SimpleSite { ID = 1000000042, Name = "Main Street" };
+
+            string json = JsonConvert.SerializeObject(site, EnterpriseSetting.JsonSettingsV2);
+            var received = JsonConvert.DeserializeObject<SimpleSite>(json.Replace("{", "{\"Retired\":true,"), EnterpriseSetting.JsonSettingsV2);
+
+            Assert.DoesNotContain("$type", json);
+            Assert.Equal((1000000042, "Main Street"), (received.ID, received.Name));
+        }
     }
 }

@@ -1,0 +1,26 @@
+using System;
+using Newtonsoft.Json;
+using ValbeTia;
+using Xunit;
+
+namespace Enterprise.Tests.Library
+{
+    /// <summary>
+    /// Loyalty offers made from the offer states that Sparkfly returns.
+    /// </summary>
+    public class LoyaltyOfferTests
+    {
+        [Fact]
+        public void GetLoyaltyOffers_TakesEachStatesOfferNameValueAndExpiry()
+        {
+            string reply = "{\"page\":1,\"offer_states\":[" +
+                "{\"offer_state\":{\"offer_state_id\":1,\"offer_id\":55,\"value\":5.5,\"offer_name\":\"Free Fries\",\"expires_at\":\"2027-01-31T00:00:00\"}}," +
+                "{\"offer_state\":{\"offer_state_id\":2,\"offer_id\":56,\"offer_name\":\"Coffee\"}}]}";
+
+            var offers = JsonConvert.DeserializeObject<Sparkfly.OfferStatesList>(reply).GetLoyaltyOffers();
+
+            Assert.Equal((55, "Free Fries", 5.5m, (DateTime?)new DateTime(2027, 1, 31)), (offers[0].ID, offers[0].Description, offers[0].Amount, offers[0].Expiration));
+            Assert.Equal((56, "Coffee", 0m, (DateTime?)null), (offers[1].ID, offers[1].Description, offers[1].Amount, offers[1].Expiration));
+        }
+    }
+}
