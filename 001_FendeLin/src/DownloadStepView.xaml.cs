@@ -998,6 +998,11 @@ namespace FendeLin
                     startToolboxDownload();
                 }
             }
+            else
+            {
+                Logging.Error("Could not get drivers list from server" + (results is Exception ? ": " + ((Exception)results).Message : ". Skip to Toolbox download."));
+                startToolboxDownload();
+            }
 
         } // end receivedDriversList
 
@@ -1105,6 +1110,12 @@ namespace FendeLin
             pbToolboxFilesCompleted.Maximum = files.Files.Count;
             pbToolboxFilesCompleted.Value = 0;
             Logging.Info("Received a list of " + files.Files.Count.ToString() + " toolbox files to download");
+
+            if (files.Files.Count == 0)
+            {
+                this.completedSteps();
+                return;
+            }
 
             try
             {
@@ -1676,7 +1687,7 @@ namespace FendeLin
                 DirectoryInfo dInfo = new DirectoryInfo(fullPath);
                 DirectorySecurity dSecurity = dInfo.GetAccessControl();
                 dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                                                                FileSystemRights.FullControl,
+                                                                FileSystemRights.ReadAndExecute,
                                                                 InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit,
                                                                 PropagationFlags.NoPropagateInherit,
                                                                 AccessControlType.Allow));
