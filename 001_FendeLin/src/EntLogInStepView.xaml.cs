@@ -184,6 +184,11 @@ namespace FendeLin
 
         private void cbOrgs_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            btNext.IsEnabled = false;
+            CurrentSite = null;
+            cbSites.ItemsSource = null;
+            tbSelectSite.Visibility = Visibility.Collapsed;
+            cbSites.Visibility = Visibility.Collapsed;
 
             if (cbOrgs.SelectedIndex > 0)
             {
