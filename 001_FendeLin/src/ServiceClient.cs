@@ -54,6 +54,8 @@ namespace FendeLin
             get
             {
                 int endOfHost = host.IndexOf("IWInstaller.asmx/");
+                if (endOfHost < 0)
+                    return host;
                 return host.Substring(0, endOfHost);
             }
         }
