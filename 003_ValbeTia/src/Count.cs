@@ -222,6 +222,7 @@ namespace ValbeTia
                                 String operation = "";
                                 String currentNumber = "";
                                 decimal? Total = null;
+                                value = value.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
 
                                 // Characters other than digits, '.' and the four operators are
                                 // skipped; a second '.' within one number is ignored, so "1.2.3"
@@ -239,7 +240,7 @@ namespace ValbeTia
                                         // applies "-" and gives 3.
                                         if( !(currentNumber == ".") & currentNumber.Length>0)
                                         {
-                                            number = Convert.ToDecimal(currentNumber);
+                                            number = Convert.ToDecimal(currentNumber, CultureInfo.InvariantCulture);
                                             if (number.HasValue)
                                             {
                                                 calculate(ref Total, operation, number.Value);
@@ -255,7 +256,7 @@ namespace ValbeTia
 
                                 // The final number is applied only if an operator precedes it.
                                 if (operation.Length == 1 & currentNumber.Length>0 & !(currentNumber==".") ) {
-                                    calculate(ref Total, operation, Convert.ToDecimal(currentNumber));
+                                    calculate(ref Total, operation, Convert.ToDecimal(currentNumber, CultureInfo.InvariantCulture));
                                 }
                                     
                                 QTY = Total;
