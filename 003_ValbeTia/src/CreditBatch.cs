@@ -116,8 +116,10 @@ namespace ValbeTia
 			/// </summary>
 			private static Issuers getIssuer(string text)
 			{
-				// A null CardType throws here, so reading Issuer on a detail with no card type
-				// fails rather than returning Unknown.
+				// A null CardType yields Unknown, so reading Issuer on a detail with no card type
+				// does not fail.
+				if (text == null)
+					return Issuers.Unknown;
 				text = text.ToLower();
 				switch(text)
 				{
