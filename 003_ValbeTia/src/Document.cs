@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ValbeTia
 {
@@ -121,11 +122,11 @@ namespace ValbeTia
                 if (value.Length > 0)
                 {
                     decimal newPrice;
-                    // Parsing uses the current culture, so a currency-formatted string from the
-                    // getter may not parse back. It is then silently ignored.
-                    if (decimal.TryParse(value, out newPrice))
+                    // Parsing uses the current culture with currency styles, so a currency-formatted
+                    // string from the getter parses back.
+                    if (decimal.TryParse(value, NumberStyles.Currency, CultureInfo.CurrentCulture, out newPrice))
                     {
-                        current_price = Convert.ToDecimal(value);
+                        current_price = newPrice;
                     }
                 }
                 else
