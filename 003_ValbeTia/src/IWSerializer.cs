@@ -305,6 +305,8 @@ namespace ValbeTia
             }
             else if (type == typeof(DateTime))
                 return this.ReadDateTime(buffer);
+            else if (type == typeof(DateTime?))
+                return this.ReadDateTimeNullable(buffer);
             else if (type == typeof(bool))
                 return this.ReadBool(buffer);
             else if (type == typeof(TimeSpan))
@@ -388,7 +390,7 @@ namespace ValbeTia
             {
                 do
                 {
-                    object key = Activator.CreateInstance(keyType);
+                    object key = null;
                     object val = null;
                     if (valType == typeof(string))
                         val = "";
@@ -674,7 +676,7 @@ namespace ValbeTia
             else if (type == typeof(long))
                 this.WriteLong((long)o);
             else if (type == typeof(string))
-                this.WriteString(o.ToString());
+                this.WriteString((string)o);
             else if (type == typeof(DateTime))
                 this.WriteDateTime((DateTime)o);
             else if (type == typeof(DateTime?))
@@ -702,9 +704,12 @@ namespace ValbeTia
         {
             this.WriteInt16((short)list.Count);
 
+            Type[] itemArgs = list.GetType().GetGenericArguments();
+            Type declaredItemType = (itemArgs.Length == 1 && (Nullable.GetUnderlyingType(itemArgs[0]) != null || itemArgs[0] == typeof(string))) ? itemArgs[0] : null;
+
             foreach (object o in list)
             {
-                WriteObject(o.GetType(), o, dataVersion);
+                WriteObject(declaredItemType ?? o.GetType(), o, dataVersion);
             }
         }
         public void WriteList(System.Collections.IList list, Int16 dataVersion, Type itemType)
