@@ -151,7 +151,7 @@ namespace ValbeTia
             [JsonProperty("publish")]
             public bool Publish { get; set; }
 
-            [JsonProperty("laguage")]
+            [JsonProperty("language")]
             public string Language { get; set; }
 
             [JsonProperty("currency")]
