@@ -78,12 +78,14 @@ namespace ValbeTia
 			#region Fields (10) 
 
 			public DateTime BusinessDate { get; set; }
-			public decimal Cost { get; set; }
+			private decimal _cost;
+			public decimal Cost { get { return _cost; } set { _cost = value; OnPropertyChanged("Cost"); OnPropertyChanged("TotalCost"); } }
 			public int HierarchyID { get; set; }
 			public int InvItemID { get; set; }
 			public string Name { get; set; }
 			public string ProductCode { get; set; }
-			public int? Qty { get; set; }
+			private int? _qty;
+			public int? Qty { get { return _qty; } set { _qty = value; OnPropertyChanged("Qty"); OnPropertyChanged("TotalCost"); } }
 			public int SiteID { get; set; }
 			private decimal? _totalCost { get; set; }
 			public UnitsofMeasure UOM { get; set; }
