@@ -184,6 +184,7 @@ namespace ValbeTia
             }
             public void Deserialize(IWSerializer serializer, byte[] buffer, short dataVersion)
             {
+                _type = new ItemHierarchyType();
                 _type.Deserialize(serializer, buffer, dataVersion);
                 Seq = serializer.ReadInt32(buffer);
                 Name = serializer.ReadString(buffer);
@@ -194,9 +195,11 @@ namespace ValbeTia
                 CreatedOn = serializer.ReadDateTime(buffer);
                 ModifiedBy = serializer.ReadInt32(buffer);
                 ModifiedOn = serializer.ReadDateTime(buffer);
-                // Reassigning Type replaces the just-read map with the shared static instance for
+                // A non-empty Type replaces the just-read map with the shared static instance for
                 // that name.
-                Type = serializer.ReadString(buffer);
+                String typeName = serializer.ReadString(buffer);
+                if (!String.IsNullOrEmpty(typeName))
+                    Type = typeName;
             }
         #endregion
 
