@@ -640,13 +640,13 @@ namespace ValbeTia
         public void AddItem(SiteMenuItem siteMenuItem)
         {
             // An item with a null or empty ParentGuid is a root. Any other item goes under the
-            // first node in the tree whose MenuGuid matches its ParentGuid. If no such node exists
-            // yet, it is parked as an orphan until its parent arrives, so items may be added in
-            // any order.
+            // first node in the tree, or else among the parked orphans and their children, whose
+            // MenuGuid matches its ParentGuid. If no such node exists yet, it is parked as an
+            // orphan until its parent arrives, so items may be added in any order.
             if (string.IsNullOrEmpty(siteMenuItem.ParentGuid))
                 NavMenu.Add(siteMenuItem);
             else
-                if (!addChild(siteMenuItem, NavMenu))
+                if (!addChild(siteMenuItem, NavMenu) && !addChild(siteMenuItem, orphandedItems))
                 {
                     // Orphans that never find a parent are never added to NavMenu, so they are not
                     // serialized.
