@@ -323,6 +323,15 @@ namespace ValbeTia
 			{
 				deptSelected.Add(idSelected);
 			}
+			else if (columnTypeSelected == ColumnType.Emp)
+			{
+				LaborDashboard empDashboard = new LaborDashboard() { DictSites = DictSites, DictDepts = DictDepts, DictJobs = DictJobs, DictEmps = DictEmps };
+				foreach (LaborDetail laborDetail in LaborDetails)
+				{
+					if (laborDetail.EmpID == idSelected) empDashboard.LaborDetails.Add(laborDetail);
+				}
+				return empDashboard.GetReport(columns, 0, hierarchySelected, deptSelected, jobSelected);
+			}
 			else jobSelected.Add(idSelected);
 
 			return GetReport(columns, 0, hierarchySelected, deptSelected, jobSelected);
