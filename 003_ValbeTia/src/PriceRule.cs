@@ -12,9 +12,9 @@ namespace ValbeTia
     public class PriceRule : IServiceData
     {
         /// <summary>
-        /// Hides the base Priority and the base serialization with new. The hiding methods run only
-        /// when called through a PRPriceTier reference; a call through PriceTier or an interface
-        /// reaches the base methods.
+        /// Hides the base Priority and the base serialization with new. The hiding methods run
+        /// when called through a PRPriceTier reference or the re-implemented IServiceData interface;
+        /// a call through a PriceTier reference reaches the base methods.
         /// </summary>
         public class PRPriceTier : PriceTier, IServiceData
         {
