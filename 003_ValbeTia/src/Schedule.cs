@@ -166,7 +166,7 @@ namespace ValbeTia
         /// <summary>
         /// Every string starts as empty and every list as empty, not null, so the serializer never
         /// meets a null collection from a freshly built schedule. WkEndDate starts at
-        /// DateTime.MinValue, so it must be set before Day1 to Day6 or Serialize are used.
+        /// DateTime.MinValue, so it must be set before Day1 to Day6 are used.
         /// </summary>
         public Schedule()
         {
@@ -1439,15 +1439,15 @@ namespace ValbeTia
             serializer.WriteList(ComparativeSales, dataVersion);
             serializer.WriteList(PostDetails, dataVersion);
             // Day1 to Day7 are written even though their getters derive them from WkEndDate.
-            // Reading them computes WkEndDate minus 6 through minus 0 days. If WkEndDate is within
-            // six days of DateTime.MinValue, as it is after the default constructor, AddDays
-            // throws ArgumentOutOfRangeException while Day1 to Day6 are written.
-            serializer.WriteDateTime(Day1);
-            serializer.WriteDateTime(Day2);
-            serializer.WriteDateTime(Day3);
-            serializer.WriteDateTime(Day4);
-            serializer.WriteDateTime(Day5);
-            serializer.WriteDateTime(Day6);
+            // Reading them computes WkEndDate minus 6 through minus 0 days. A day that would fall
+            // before DateTime.MinValue, as after the default constructor, is written as
+            // DateTime.MinValue instead.
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(6) ? Day1 : DateTime.MinValue);
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(5) ? Day2 : DateTime.MinValue);
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(4) ? Day3 : DateTime.MinValue);
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(3) ? Day4 : DateTime.MinValue);
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(2) ? Day5 : DateTime.MinValue);
+            serializer.WriteDateTime(WkEndDate >= DateTime.MinValue.AddDays(1) ? Day6 : DateTime.MinValue);
             serializer.WriteDateTime(Day7);
             // The written text is the formatted week-end date unless the backing field currently
             // holds the "(Select Week)" marker.
