@@ -353,10 +353,10 @@ namespace ValbeTia
 		private string getBorderColor(int offSet)
 		{
 			ValbeTia.Schedule.ScheduleDetail sd = GetDayScheduleDetail(offSet);
-			// Breaks is read only when the date is set, so the short-circuit guards the count. A
-			// set date with null Breaks would throw here. The border gets deeper with the number
-			// of breaks: 1, 2, then 3 or more.
-			if (sd.BusinessDate > DateTime.MinValue && sd.Breaks.Count > 0)
+			// Breaks is read only when the date is set and the list exists, so the short-circuit
+			// guards the count. The border gets deeper with the number of breaks: 1, 2, then 3 or
+			// more.
+			if (sd.BusinessDate > DateTime.MinValue && sd.Breaks != null && sd.Breaks.Count > 0)
 			{
 				if (sd.Breaks.Count == 1)
 				{
