@@ -220,11 +220,11 @@ namespace ValbeTia
 			for (int c = 0; c <= this.Count - 1; c++)
 			{
 				if (this[c].value == value) return c;
+				if (this[c].value == null || value == null) continue;
 				try
 				{
 					// Only InvalidCastException is caught. A null stored value or a null argument
-					// throws NullReferenceException here unless the reference check above already
-					// matched.
+					// is skipped above unless the reference check already matched.
 					if (this[c].value.Equals(value)) return c;
 					if (this[c].value.ToString().Trim() == value.ToString().Trim()) return c;
 				}
