@@ -234,10 +234,10 @@ namespace ValbeTia
             public long? PointsRequiredValue { get; set; }
 
             /// <summary>
-            /// Read as a number despite the name, so a text value here fails to deserialize.
+            /// Read as text, matching the description the service sends.
             /// </summary>
             [JsonProperty("reward_item_description")]
-            public long? RewardItemDescription { get; set; }
+            public string RewardItemDescription { get; set; }
 
             [JsonProperty("reward_item_value")]
             public long? RewardItemValue { get; set; }
@@ -394,11 +394,11 @@ namespace ValbeTia
         public class CredentialsAndError
         {
             /// <summary>
-            /// This property is declared as Channel, not Credential, so a credential entry is bound
-            /// onto the Channel fields. Only the keys the two types share carry over.
+            /// This property is declared as Credential, so a credential entry is bound onto the
+            /// Credential fields.
             /// </summary>
             [JsonProperty("credential")]
-            public Channel Credential { get; set; }
+            public Credential Credential { get; set; }
 
             public errors errors { get; set; }
         }
