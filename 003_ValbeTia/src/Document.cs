@@ -633,6 +633,7 @@ namespace ValbeTia
                                 string operation = "";
                                 string strnum = "";
                                 Nullable<decimal> Total = null;
+                                value = value.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
                                 foreach (char ch in value)
                                 {
                                     // Digits and a decimal point build up the current number. A
@@ -651,7 +652,7 @@ namespace ValbeTia
                                         // 2-3 = -1. A lone "." is never converted.
                                         if (strnum != "." && strnum.Length > 0)
                                         {
-                                            num = Convert.ToDecimal(strnum);
+                                            num = Convert.ToDecimal(strnum, CultureInfo.InvariantCulture);
                                             if (num.HasValue)
                                             {
                                                 calculate(ref Total, operation, num.Value);
@@ -669,7 +670,7 @@ namespace ValbeTia
                                 // trigger it inside the loop.
                                 if (operation.Length == 1 && strnum.Length > 0 && strnum != ".")
                                 {
-                                    calculate(ref Total, operation, Convert.ToDecimal(strnum));
+                                    calculate(ref Total, operation, Convert.ToDecimal(strnum, CultureInfo.InvariantCulture));
                                 }
                                 Qty = Total;
                             }
