@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ValbeTia
 {
@@ -67,8 +68,8 @@ namespace ValbeTia
                         // Text that does not parse leaves Price unchanged rather than clearing it,
                         // and an empty string sets Price to null. For example, "2.50" sets 2.50,
                         // "abc" keeps the old price, and "" clears it.
-                        if (decimal.TryParse(value, out newprice))
-                            this.Price = Convert.ToDecimal(value);
+                        if (decimal.TryParse(value, NumberStyles.Currency, CultureInfo.CurrentCulture, out newprice))
+                            this.Price = newprice;
                     }
                     else
                         this.Price = null;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ValbeTia
 {
@@ -62,12 +63,11 @@ namespace ValbeTia
                     if (value.Length > 0)
                     {
                         decimal num = 0;
-                        if (Decimal.TryParse(value, out num))
+                        if (Decimal.TryParse(value, NumberStyles.Currency, CultureInfo.CurrentCulture, out num))
                         {
-                            // Parses the text a second time. Both parses use the current culture,
-                            // so a formatted string only round-trips if its currency symbol is
-                            // accepted by the default number style.
-                            CurrentPrice = Convert.ToDecimal(value);
+                            // Currency styles in the current culture, so the getter's formatted
+                            // text parses back.
+                            CurrentPrice = num;
                         }
                     }
                     else
@@ -91,9 +91,9 @@ namespace ValbeTia
                     if (value.Length > 0)
                     {
                         decimal num = 0;
-                        if (Decimal.TryParse(value, out num))
+                        if (Decimal.TryParse(value, NumberStyles.Currency, CultureInfo.CurrentCulture, out num))
                         {
-                            NewPrice = Convert.ToDecimal(value);
+                            NewPrice = num;
                         }
                     }
                     else
