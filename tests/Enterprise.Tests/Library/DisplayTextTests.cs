@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using ValbeTia;
 using Xunit;
 
@@ -69,6 +70,28 @@ namespace Enterprise.Tests.Library
 
             Assert.Equal((2.50m, "A", "$" + 2.50m), (amount.value, amount.valueType, amount.valueString));
             Assert.Equal((8.5m, "P", 8.5m + "%"), (percentage.value, percentage.valueType, percentage.valueString));
+        }
+
+        [Fact]
+        public void EditedPriceDisplays_ParseBackWithTheirCurrencySymbol()
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var menuPrice = new PricingDetail { current_price = 4.50m };
+                menuPrice.CurrentPriceDisplay = menuPrice.CurrentPriceDisplay.Replace("4", "5");
+                var change = new PriceChange.PriceChangeDetail { CurrentPrice = 4.50m, NewPrice = 4.50m };
+                change.CurrentPriceDisplay = "$5.25";
+                change.NewPriceDisplay = "$6.00";
+                var comboItem = new ComboSection.ComboSectionItem { PriceDisplay = "$1.75" };
+
+                Assert.Equal((5.50m, 5.25m, 6.00m, 1.75m), (menuPrice.current_price.Value, change.CurrentPrice.Value, change.NewPrice.Value, comboItem.Price.Value));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
     }
 }

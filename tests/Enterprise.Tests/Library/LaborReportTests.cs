@@ -60,5 +60,17 @@ namespace Enterprise.Tests.Library
             Assert.Equal(13m, details.Where(row => row.Col3Type == ColumnType.Emp && row.Col3ID != 0).Sum(row => row.TotalHrs));
             Assert.Equal(new[] { "Bar", "Kitchen" }, details.Select(row => row.Col1Display).Where(text => text != ""));
         }
+
+        [Fact]
+        public void GetReportDetails_OfAnEmployee_KeepsToThatEmployee()
+        {
+            var dashboard = sampleDashboard();
+            var details = dashboard.GetReportDetails(0, dashboard.GetReport(bySiteDeptJob, 0, new List<int>(), new List<int>(), new List<int>())[1]);
+            var employeeRow = details.First(row => row.Col3Type == ColumnType.Emp && row.Col3ID == 8);
+
+            var report = dashboard.GetReportDetails(2, employeeRow);
+
+            Assert.Equal(4m, report.Where(row => row.Col3ID != 0).Sum(row => row.TotalHrs));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using ValbeTia;
 using Xunit;
 
@@ -73,6 +74,22 @@ namespace Enterprise.Tests.Library
         {
             Assert.Equal(7.50m, new InventoryTransfer.InventoryTransferDetail { Qty = 3, Cost = 2.50m }.TotalCost);
             Assert.Null(new InventoryTransfer.InventoryTransferDetail { Cost = 2.50m }.TotalCost);
+        }
+
+        [Fact]
+        public void TypedQuantities_ReadTheMachinesDecimalComma()
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(3.5m, new Count.CountItem { CalcQTY = "1,5+2" }.QTY);
+                Assert.Equal(3m, new PurchaseOrder.PODetailItem { CalcQTY = "1,5*2" }.Qty);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
     }
 }

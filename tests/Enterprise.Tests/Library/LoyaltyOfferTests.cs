@@ -22,5 +22,16 @@ namespace Enterprise.Tests.Library
             Assert.Equal((55, "Free Fries", 5.5m, (DateTime?)new DateTime(2027, 1, 31)), (offers[0].ID, offers[0].Description, offers[0].Amount, offers[0].Expiration));
             Assert.Equal((56, "Coffee", 0m, (DateTime?)null), (offers[1].ID, offers[1].Description, offers[1].Amount, offers[1].Expiration));
         }
+
+        [Fact]
+        public void OffersList_LoadsAnOfferWithATextRewardDescription()
+        {
+            string reply = "{\"page\":1,\"offers\":[{\"offer\":{\"id\":42,\"name\":\"Coffee\",\"reward_item_description\":\"One small coffee\"}}]}";
+
+            var offer = Assert.Single(JsonConvert.DeserializeObject<Sparkfly.OffersList>(reply).Offers);
+
+            Assert.Equal("42 - Coffee", offer.ToString());
+            Assert.Equal("One small coffee", offer.Offer.RewardItemDescription);
+        }
     }
 }

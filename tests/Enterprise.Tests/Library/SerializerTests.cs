@@ -54,5 +54,46 @@ namespace Enterprise.Tests.Library
             }
             Assert.True(failures.Count == 0, string.Join("\n", failures));
         }
+
+        [Fact]
+        public void NullableAndStringValues_ComeBackInStep()
+        {
+            var sent = new object[]
+            {
+                (DateTime?)null,
+                new Dictionary<string, string> { { "name", null }, { "city", "Leeds" } },
+                new List<decimal?> { 1.5m, null },
+                new List<string> { null, "x" },
+                7,
+            };
+            var writer = new IWSerializer();
+            foreach (object value in sent) writer.WriteObject(value?.GetType() ?? typeof(DateTime?), value, 1);
+
+            var reader = new IWSerializer();
+            Assert.Null(reader.ReadObject(typeof(DateTime?), writer.OutputBuffer, 1));
+            Assert.Equal(new Dictionary<string, string> { { "name", "" }, { "city", "Leeds" } }, reader.ReadObject(typeof(Dictionary<string, string>), writer.OutputBuffer, 1));
+            Assert.Equal(new List<decimal?> { 1.5m, null }, reader.ReadObject(typeof(List<decimal?>), writer.OutputBuffer, 1));
+            Assert.Equal(new List<string> { "", "x" }, reader.ReadObject(typeof(List<string>), writer.OutputBuffer, 1));
+            Assert.Equal(7, reader.ReadObject(typeof(int), writer.OutputBuffer, 1));
+        }
+
+        [Fact]
+        public void Hierarchy_WithNoType_ComesBackWithoutChangingTheSharedMaps()
+        {
+            var received = new ItemHierarchy("Site");
+            var writer = new IWSerializer();
+            new ItemHierarchy { Name = "Bar" }.Serialize(writer, 1);
+
+            received.Deserialize(new IWSerializer(), writer.OutputBuffer, 1);
+
+            Assert.Equal(("Bar", ""), (received.Name, received.TableName));
+            Assert.Equal("org_hierarchy", new ItemHierarchy("Site").TableName);
+        }
+
+        [Fact]
+        public void NewSchedule_CanBeSent()
+        {
+            Assert.Equal(DateTime.MinValue, ((Schedule)roundTrip(new Schedule())).WkEndDate);
+        }
     }
 }

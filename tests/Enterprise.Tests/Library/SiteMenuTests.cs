@@ -20,13 +20,14 @@ namespace Enterprise.Tests.Library
             var menu = new SiteMenu();
             menu.AddItem(item("schedule", "labor"));
             menu.AddItem(item("labor", "root"));
+            menu.AddItem(item("timecards", "labor"));
             menu.AddItem(item("root", null));
             menu.AddItem(item("menu", "root"));
             menu.AddItem(item("lost", "nowhere"));
 
             var root = Assert.Single(menu.NavMenu);
             Assert.Equal(new[] { "labor", "menu" }, root.ItemChildren.Select(child => child.Text));
-            Assert.Equal("schedule", Assert.Single(root.ItemChildren[0].ItemChildren).Text);
+            Assert.Equal(new[] { "schedule", "timecards" }, root.ItemChildren[0].ItemChildren.Select(child => child.Text));
         }
     }
 }
