@@ -16,7 +16,7 @@ namespace FendeLin
     public partial class EntLogInStepView : UserControl
     {
         private MainWindow main;
-        private WercingView wercingView;
+        private WorkingView workingView;
         public User CurrentUser;
         public Site CurrentSite;
 
@@ -82,42 +82,42 @@ namespace FendeLin
 
         private void logIn()
         {
-            wercingView = new WercingView("Contacting Enterprise", true);
+            workingView = new WorkingView("Contacting Enterprise", true);
             Logging.Info("Logging into Enterprise with user account '" + tbEmail.Text + "'");
-            wercingView.canceled += WercingView_canceled;
-            main.ShowWercing(wercingView);
+            workingView.canceled += WorkingView_canceled;
+            main.ShowWorking(workingView);
             try
             {
                 MainWindow.Client.GetUser(tbEmail.Text, tbPassword.Password, receivedUser);
             }
             catch (Exception ce)
             {
-                canceledWercing();
+                canceledWorking();
                 MessageBox.Show("Error connecting to Enterprise: " + ce.Message);
                 Logging.Error("Error connecting to Enterprise to get Organizations: " + ce.Message);
             }
         }
 
-        private void WercingView_canceled(object sender, EventArgs e)
+        private void WorkingView_canceled(object sender, EventArgs e)
         {
-            canceledWercing();
+            canceledWorking();
         }
 
         /// <summary>
         /// Shared by the cancel button and by failed sends; it removes the current busy view and
         /// detaches the handler so one view cannot cancel twice.
         /// </summary>
-        private void canceledWercing()
+        private void canceledWorking()
         {
-            main.RemoveWercing(wercingView);
-            wercingView.canceled -= WercingView_canceled;
+            main.RemoveWorking(workingView);
+            workingView.canceled -= WorkingView_canceled;
         }
 
         private void receivedUser(Object result)
         {
             // On an exception the handler is still left subscribed to canceled, unlike the success
             // path below.
-            main.RemoveWercing(wercingView);
+            main.RemoveWorking(workingView);
             if (result is Exception)
             {
                 String msg = "Error connecting to Enterprise: " + ((Exception)result).Message;
@@ -128,8 +128,8 @@ namespace FendeLin
                 MessageBox.Show(msg);
                 return;
             }
-            // Unsubscribe so a later cancel on this busy view does not run canceledWercing again.
-            wercingView.canceled -= WercingView_canceled;
+            // Unsubscribe so a later cancel on this busy view does not run canceledWorking again.
+            workingView.canceled -= WorkingView_canceled;
             // A non-LoginResult, non-exception result leaves the form unchanged with no message.
             if (result != null && result is LoginResult)
             {
@@ -226,9 +226,9 @@ namespace FendeLin
         {
             try
             {
-                wercingView = new WercingView("Getting Sites", true);
-                wercingView.canceled += WercingView_canceled;
-                main.ShowWercing(wercingView);
+                workingView = new WorkingView("Getting Sites", true);
+                workingView.canceled += WorkingView_canceled;
+                main.ShowWorking(workingView);
                 Logging.Info("Getting sites for Organizaiton " + main.CurrentOrganization.Id + " " + main.CurrentOrganization.Name);
                 // The sites query needs both the organization Id and the employee's own org and
                 // employee IDs from receivedEmployee, so it must run after that reply.
@@ -236,7 +236,7 @@ namespace FendeLin
             }
             catch (Exception se)
             {
-                canceledWercing();
+                canceledWorking();
                 MessageBox.Show("Error connecting to Enterprise: " + se.Message);
                 Logging.Error("Error connecting to enterprise to get sites :" + se.Message);
             }
@@ -246,8 +246,8 @@ namespace FendeLin
         {
             // The busy view is removed before the result is checked, so it goes away on errors as
             // well as on success.
-            main.RemoveWercing(wercingView);
-            wercingView.canceled -= WercingView_canceled;
+            main.RemoveWorking(workingView);
+            workingView.canceled -= WorkingView_canceled;
             if (results is Exception)
             {
                 MessageBox.Show("Error connecting to Enterprise: " + ((Exception)results).Message);
@@ -299,9 +299,9 @@ namespace FendeLin
 
         private void getSite(SimpleSite site)
         {
-            wercingView = new WercingView("Contacting Enterprise", true);
-            wercingView.canceled += WercingView_canceled;
-            main.ShowWercing(wercingView);
+            workingView = new WorkingView("Contacting Enterprise", true);
+            workingView.canceled += WorkingView_canceled;
+            main.ShowWorking(workingView);
             // Reset the reply count here so that picking another site starts the two-reply wait
             // over instead of finishing on the first reply.
             siteInfoCalls = 0;
@@ -317,7 +317,7 @@ namespace FendeLin
             }
             catch (Exception se)
             {
-                canceledWercing();
+                canceledWorking();
                 MessageBox.Show("Error connecting to Enterprise: " + se.Message);
                 Logging.Error("Error connecting to enterprise to get site :" + se.Message);
             }
@@ -329,8 +329,8 @@ namespace FendeLin
             // reply may still arrive and be counted.
             if (results is Exception)
             {
-                main.RemoveWercing(wercingView);
-                wercingView.canceled -= WercingView_canceled;
+                main.RemoveWorking(workingView);
+                workingView.canceled -= WorkingView_canceled;
                 MessageBox.Show("Error connecting to Enterprise: " + ((Exception)results).Message);
                 return;
             }
@@ -352,8 +352,8 @@ namespace FendeLin
                 // point.
                 if (siteInfoCalls > 1)
                 {
-                    main.RemoveWercing(wercingView);
-                    wercingView.canceled -= WercingView_canceled;
+                    main.RemoveWorking(workingView);
+                    workingView.canceled -= WorkingView_canceled;
 
                     // Below version 6 the user is only warned; Next is still enabled afterwards.
                     if (CurrentSite.POSVersion < 6)

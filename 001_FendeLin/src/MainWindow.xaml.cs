@@ -83,22 +83,22 @@ namespace FendeLin
         /// Lays the busy view over the current step and blocks input to it. The step stays
         /// attached, so it keeps its state and its Loaded handler does not run again.
         /// </summary>
-        public void ShowWercing(WercingView wercingView)
+        public void ShowWorking(WorkingView workingView)
         {
-            gWercing.Children.Add(wercingView);
-            gWercing.Visibility = Visibility.Visible;
+            gWorking.Children.Add(workingView);
+            gWorking.Visibility = Visibility.Visible;
             ccStep.IsEnabled = false;
         }
 
         /// <summary>
         /// A view that is already removed is ignored, since callers may remove the same view twice.
         /// </summary>
-        public void RemoveWercing(WercingView wercingView)
+        public void RemoveWorking(WorkingView workingView)
         {
-            gWercing.Children.Remove(wercingView);
-            if (gWercing.Children.Count == 0)
+            gWorking.Children.Remove(workingView);
+            if (gWorking.Children.Count == 0)
             {
-                gWercing.Visibility = Visibility.Collapsed;
+                gWorking.Visibility = Visibility.Collapsed;
                 ccStep.IsEnabled = true;
             }
         }

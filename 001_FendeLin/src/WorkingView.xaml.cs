@@ -5,13 +5,13 @@ using System.Windows.Controls;
 namespace FendeLin
 {
     /// <summary>
-    /// Interaction logic for WercingView.xaml: the busy view shown over a step while it waits.
+    /// Interaction logic for WorkingView.xaml: the busy view shown over a step while it waits.
     /// </summary>
-    public partial class WercingView : UserControl
+    public partial class WorkingView : UserControl
     {
         public event EventHandler<EventArgs> canceled;
 
-        public WercingView(string message, bool cancelable)
+        public WorkingView(string message, bool cancelable)
         {
             InitializeComponent();
             tbMessage.Text = message;
