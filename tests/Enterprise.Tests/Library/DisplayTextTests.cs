@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using ValbeTia;
 using Xunit;
 
@@ -75,9 +74,7 @@ namespace Enterprise.Tests.Library
         [Fact]
         public void EditedPriceDisplays_ParseBackWithTheirCurrencySymbol()
         {
-            CultureInfo before = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("en-US");
-            try
+            MachineCulture.Run("en-US", () =>
             {
                 var menuPrice = new PricingDetail { current_price = 4.50m };
                 menuPrice.CurrentPriceDisplay = menuPrice.CurrentPriceDisplay.Replace("4", "5");
@@ -87,11 +84,7 @@ namespace Enterprise.Tests.Library
                 var comboItem = new ComboSection.ComboSectionItem { PriceDisplay = "$1.75" };
 
                 Assert.Equal((5.50m, 5.25m, 6.00m, 1.75m), (menuPrice.current_price.Value, change.CurrentPrice.Value, change.NewPrice.Value, comboItem.Price.Value));
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = before;
-            }
+            });
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using ValbeTia;
 using Xunit;
 
@@ -79,17 +78,11 @@ namespace Enterprise.Tests.Library
         [Fact]
         public void TypedQuantities_ReadTheMachinesDecimalComma()
         {
-            CultureInfo before = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            try
+            MachineCulture.Run("de-DE", () =>
             {
                 Assert.Equal(3.5m, new Count.CountItem { CalcQTY = "1,5+2" }.QTY);
                 Assert.Equal(3m, new PurchaseOrder.PODetailItem { CalcQTY = "1,5*2" }.Qty);
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = before;
-            }
+            });
         }
     }
 }
