@@ -36,8 +36,8 @@ namespace ValbeTia
 			// positionally, so reordering either side misaligns every later field.
 			serializer.WriteInt32(Id);
 			serializer.WriteInt32(SiteId);
-			// Processor is not written; after a round trip it is the empty CreditProcessor the
-			// constructor set, so its ID reads 0 (None).
+			// Processor travels by its ID alone; its other members are not written.
+			serializer.WriteInt32(Processor.ID);
 			serializer.WriteDateTime(BusinessDate);
 			serializer.WriteInt32(CheckCnt);
 			serializer.WriteDecimal(CheckAmount);
@@ -55,6 +55,7 @@ namespace ValbeTia
 		{
 			Id = serializer.ReadInt32(buffer);
 			SiteId = serializer.ReadInt32(buffer);
+			Processor.ID = serializer.ReadInt32(buffer);
 			BusinessDate = serializer.ReadDateTime(buffer);
 			CheckCnt = serializer.ReadInt32(buffer);
 			CheckAmount = serializer.ReadDecimal(buffer);

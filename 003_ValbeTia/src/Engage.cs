@@ -71,7 +71,7 @@ namespace ValbeTia
             [JsonProperty("OfferID")]
             public int OfferID { get; set; }
             [JsonProperty("Description")]
-            public int Description { get; set; }
+            public string Description { get; set; }
             [JsonProperty("Code")]
             public string Code { get; set; }
             [JsonProperty("CustomerID")]

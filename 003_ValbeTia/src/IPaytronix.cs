@@ -258,7 +258,7 @@ namespace ValbeTia
             public decimal ErrorCode { get; set; }
 
             [Newtonsoft.Json.JsonProperty("errorMessage")]
-            public decimal ErrorMessage { get; set; }
+            public string ErrorMessage { get; set; }
         }  
 
           

@@ -6,7 +6,7 @@ using Xunit;
 namespace Enterprise.Tests.Library
 {
     /// <summary>
-    /// Loyalty offers made from the offer states that Sparkfly returns.
+    /// Loyalty offers and replies read from what the loyalty services return.
     /// </summary>
     public class LoyaltyOfferTests
     {
@@ -32,6 +32,16 @@ namespace Enterprise.Tests.Library
 
             Assert.Equal("42 - Coffee", offer.ToString());
             Assert.Equal("One small coffee", offer.Offer.RewardItemDescription);
+        }
+
+        [Fact]
+        public void ServiceReplies_LoadWithATextOfferDescriptionOrErrorMessage()
+        {
+            var offer = JsonConvert.DeserializeObject<Engage.Offer>("{\"OfferID\":7,\"Description\":\"Free dessert\"}");
+            var response = JsonConvert.DeserializeObject<IPaytronix.Response>("{\"result\":\"failure\",\"errorCode\":12,\"errorMessage\":\"Card not found\"}");
+
+            Assert.Equal((7, "Free dessert"), (offer.OfferID, offer.Description));
+            Assert.Equal((12m, "Card not found"), (response.ErrorCode, response.ErrorMessage));
         }
     }
 }

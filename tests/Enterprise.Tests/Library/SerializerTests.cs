@@ -29,7 +29,8 @@ namespace Enterprise.Tests.Library
         }
 
         /// <summary>
-        /// Members that the binary form leaves out on purpose.
+        /// Members that the binary form leaves out on purpose: a summary's processor travels by its
+        /// ID alone.
         /// </summary>
         private static readonly string[] notSent = { "CreditSummary.Processor.", "User.LoginId:" };
 
@@ -45,7 +46,7 @@ namespace Enterprise.Tests.Library
                     // The hierarchy type is a name that selects one of the known column maps.
                     if (filled is ItemHierarchy hierarchy) hierarchy.Type = "MenuItem";
                     failures.AddRange(DataObjects.Differences(filled, roundTrip(filled), type.Name)
-                        .Where(difference => !notSent.Any(difference.StartsWith)));
+                        .Where(difference => !notSent.Any(difference.StartsWith) || difference.StartsWith("CreditSummary.Processor.ID:")));
                 }
                 catch (Exception ex)
                 {
